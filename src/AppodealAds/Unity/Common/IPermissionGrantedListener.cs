@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace AppodealAds.Unity.Common
+{
+	/// <summary>
+	/// Receives the result code of each runtime permission request.
+	/// </summary>
+	public interface IPermissionGrantedListener
+	{
+		void writeExternalStorageResponse(int result);
+
+		void accessCoarseLocationResponse(int result);
+	}
+}
