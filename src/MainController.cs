@@ -15,6 +15,7 @@ public class MainController : MonoBehaviour {
 	private void Awake () {
 		// Hidden at start so it only appears after Load is pressed.
 		LoadPanel.SetActive (false);
+		StartCoroutine(ShowAppodeal(appodealDelay));
 		GoogleAnalytics.instance.LogEvent("Scene", "ApplicationStars");
 	}
 
